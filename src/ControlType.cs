@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public enum ControlType {
+    /// <summary>
+    /// Input modes: mouse or touch.
+    /// </summary>
+    mouseControl,touchControl
+}

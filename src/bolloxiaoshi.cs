@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class bolloxiaoshi : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+
+			Destroy (gameObject, 2);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

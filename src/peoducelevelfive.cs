@@ -1,0 +1,78 @@
+using UnityEngine;
+
+/// <summary>
+/// Bat spawner for level five: one bat at start, then one every 7 to 9 seconds from a random side.
+/// </summary>
+public class peoducelevelfive : MonoBehaviour {
+    public GameObject bianfuzou;
+    public GameObject bianfuyou;
+    public GameObject zhizhufive;
+
+
+    public int zouyou;
+    public float shengchengbianfutime;
+    public Vector3 bianfushengchengweizhi;
+	// Use this for initialization
+	void Start () {
+       
+        // Integer Range(1, 3) yields 1 or 2, so 1 means the left edge at x -16 and 2 the right at
+        // x 16.
+        zouyou = Random.Range(1, 3);
+
+        if (zouyou == 1)
+        {
+            bianfushengchengweizhi = new Vector3(-16f, 8f, 0.0f);
+
+
+        }
+        else
+        {
+            bianfushengchengweizhi = new Vector3(16, 8f, 0.0f);
+
+        }
+        // Spawns at once so the level does not begin without a bat.
+        produceshes();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        shengchengbianfutime += Time.deltaTime;
+        // Threshold rerolled each frame, so the spawn happens somewhere from 7 to 9 seconds.
+        if (shengchengbianfutime >= Random.Range(7, 10))
+        {
+
+            zouyou = Random.Range(1, 3);
+
+            if (zouyou == 1)
+            {
+                bianfushengchengweizhi = new Vector3(-16f, 8f, 0.0f);
+
+
+            }
+            else
+            {
+                bianfushengchengweizhi = new Vector3(16, 8f, 0.0f);
+
+            }
+            produceshes();
+
+            shengchengbianfutime = 0;
+
+        }
+	}
+  /// <summary>
+  /// Picks the prefab by side; zouyou must be set before this is called.
+  /// </summary>
+  public void produceshes()
+    {
+        if (zouyou == 1)
+        {
+            Instantiate(bianfuzou, bianfushengchengweizhi, bianfuzou.transform.rotation);
+        }
+        else
+        {
+            Instantiate(bianfuyou, bianfushengchengweizhi, bianfuyou.transform.rotation);
+        }
+
+    }
+}

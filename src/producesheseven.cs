@@ -1,0 +1,60 @@
+using UnityEngine;
+
+/// <summary>
+/// Snake spawner for this level on a ground line at y -2.89.
+/// </summary>
+public class producesheseven : MonoBehaviour {
+    public float timeshefive;
+    public Vector3 weizhishefive;
+    public GameObject zoushefive;
+    public GameObject youshefive;
+    public int zouyoufive;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+        timeshefive += Time.deltaTime;
+
+        // Integer threshold 7 to 9, rerolled each frame.
+        if (timeshefive >= Random.Range(7, 10))
+        {
+            zouyoufive = Random.Range(1, 3);
+
+            if (zouyoufive == 1)
+            {
+                // Left spawns use x from -20 to 1, right spawns from -2 to 14.
+                weizhishefive = new Vector3(Random.Range(-20, 2), -2.89f, 0.0f);
+
+
+            }
+            else
+            {
+                weizhishefive = new Vector3(Random.Range(-2, 15), -2.89f, 0.0f);
+
+            }
+
+            produceshes();
+
+            timeshefive = 0;
+
+        }
+		
+	}
+
+    public void produceshes()
+    {
+
+        if (zouyoufive == 1)
+        {
+            Instantiate(zoushefive, weizhishefive, zoushefive.transform.rotation);
+        }
+        else
+        {
+            Instantiate(youshefive, weizhishefive, youshefive.transform.rotation);
+        }
+    }
+}

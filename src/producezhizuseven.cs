@@ -1,0 +1,39 @@
+using UnityEngine;
+
+/// <summary>
+/// Spider spawner identical to producezhizhu, with its own static timer.
+/// </summary>
+public class producezhizuseven : MonoBehaviour {
+    public GameObject zhizhu;
+    public static Vector3 producezhizuposition;
+
+    public static float Timezhizhu;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+
+
+       Timezhizhu += Time.deltaTime;
+
+        // Integer threshold 5 to 9, rerolled each frame.
+        if (Timezhizhu >= Random.Range(5, 10))
+        {
+            
+            producezhizuposition = new Vector3(Random.Range(-11, 11.42f), 18f, 0.0f);
+
+            produce();
+            Timezhizhu = 0;
+            
+        }
+	}
+
+    void produce()
+    {
+        Instantiate(zhizhu, producezhizuposition, zhizhu.transform.rotation);
+    }
+}
