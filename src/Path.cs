@@ -152,7 +152,7 @@ public class Path : MonoBehaviour {
 
 			Instantiate(blood2,new Vector3(transform.position.x,transform.position.y+0.78f,transform.position.z),transform.rotation);
 
-			levelone.mubiaotuzi--;
+			guanqiaChangge.mubiaotuzi--;
 
 		}
 	}

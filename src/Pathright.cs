@@ -151,7 +151,7 @@ public class Pathright : MonoBehaviour {
 			
 			Instantiate(blood2,new Vector3(transform.position.x,transform.position.y+0.78f,transform.position.z),transform.rotation);
 			
-			levelone.mubiaotuzi--;
+			guanqiaChangge.mubiaotuzi--;
 			
 		}
 	}

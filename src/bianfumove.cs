@@ -117,9 +117,9 @@ public class bianfumove : MonoBehaviour {
 
             Destroy(gameObject);
             Destroy(collision.gameObject);
-            // Bats add 20 to PlayOnePlay.scores, not levelScore.scores, and do not decrement any
-            // kill target.
+            // Bats add 20 to PlayOnePlay.scores and count toward the bat goal.
             PlayOnePlay.scores += 20;
+            guanqiaChangge.mubiaoBianfu--;
             
 
         }

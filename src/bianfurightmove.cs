@@ -118,6 +118,7 @@ public class bianfurightmove : MonoBehaviour {
             Destroy(collision.gameObject);
             // Adds to PlayOnePlay.scores, as bianfumove does.
             PlayOnePlay.scores += 20;
+            guanqiaChangge.mubiaoBianfu--;
 
 
         }

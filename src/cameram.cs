@@ -1,10 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-public enum ControlType
-{
-    Mouse,
-    XJoySticker,
-}
 public class gunmove : MonoBehaviour
 {
     public ControlType controlType;

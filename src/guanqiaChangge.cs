@@ -1,8 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 /// <summary>
-/// Per-level goals and stamina held in statics so any script can read or decrement them; the saved
-/// "guanqia" value picks the level.
+/// Per-level goals held in statics so any script can read or decrement them, and each level's
+/// stamina set in PlayOnePlay.tilizhi; the saved "guanqia" value picks the level.
 /// </summary>
 public class guanqiaChangge : MonoBehaviour {
     public Text guoguanmubiaotuzi;
@@ -29,22 +29,22 @@ public class guanqiaChangge : MonoBehaviour {
 		mubiaoShe = 1;
 		mubiaotuzi = 1;
 		
-		isGameOver  = false;
+		PlayOnePlay.isGameOver  = false;
 		isSuccess = false;
 		
-		// Level numbers outside 1 to 6 fall through, leaving all targets at 1 and stamina
-		// unchanged from the last value.
+		// Level numbers outside 1 to 6 fall through, leaving all targets at 1 and stamina at
+		// what PlayOnePlay.Start set.
 		switch (PlayerPrefs.GetInt ("guanqia"))
 		{
 		case 1:
 			mubiaotuzi = 30;
-			tilizhi = 35;
+			PlayOnePlay.tilizhi = 35;
 			shopTilis = 0;
 			Debug.Log (PlayerPrefs.GetInt ("guanqia"));
 			break;
 		case 2:
 			mubiaoZhizhu = 40;
-			tilizhi = 45;
+			PlayOnePlay.tilizhi = 45;
 			shopTilis = 0;
 			
 			
@@ -53,7 +53,7 @@ public class guanqiaChangge : MonoBehaviour {
 			
 		case 3:
 			mubiaoShe = 30;
-			tilizhi = 35;
+			PlayOnePlay.tilizhi = 35;
 			shopTilis = 0;
 			
 			
@@ -62,7 +62,7 @@ public class guanqiaChangge : MonoBehaviour {
 			break;
 		case 4:
 			mubiaoBianfu = 30;
-			tilizhi = 35;
+			PlayOnePlay.tilizhi = 35;
 			shopTilis = 0;
 			
 			
@@ -72,7 +72,7 @@ public class guanqiaChangge : MonoBehaviour {
 			mubiaoBianfu = 25;
 			mubiaoZhizhu = 25;
 			mubiaoShe = 25;
-			tilizhi = 90;
+			PlayOnePlay.tilizhi = 90;
 			shopTilis = 0;
 			Debug.Log (mubiaoBianfu);
 			Debug.Log (mubiaoShe );
@@ -84,7 +84,7 @@ public class guanqiaChangge : MonoBehaviour {
 		// for it.
 		case 6:
 			
-			tilizhi = 60;
+			PlayOnePlay.tilizhi = 60;
 			shopTilis = 0;
 			
 			break;
@@ -98,16 +98,16 @@ public class guanqiaChangge : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		if (isGameOver) {
+		if (PlayOnePlay.isGameOver) {
 			
 			ShopPanl.SetActive (true);
 			Time.timeScale = 0;
 			cameramo.ismoveTouch = false;
 			shejiButton.interactable = false;
 		}
-		if (tilizhi > 0) {
+		if (PlayOnePlay.tilizhi > 0) {
 			
-			isGameOver = false;
+			PlayOnePlay.isGameOver = false;
 		}
 		
 		// Once success is set, goal checks and label refreshes stop until GuoGuan resets the flag.
@@ -213,7 +213,7 @@ public class guanqiaChangge : MonoBehaviour {
 			
 			guoguanmubiaoBianfu.text = "" + mubiaoBianfu;
 			
-			tilitext.text = "" + tilizhi;
+			tilitext.text = "" + PlayOnePlay.tilizhi;
 			
 			shopTiliText.text = "" + PlayerPrefs.GetInt ("shopTili");
 		
@@ -240,7 +240,7 @@ public class guanqiaChangge : MonoBehaviour {
 		{
 			
 			shopTilis--;
-			tilizhi++;
+			PlayOnePlay.tilizhi++;
 			PlayerPrefs.SetInt("shopTili", shopTilis);
 		}
 	}

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Score total kept in a static so enemy scripts can add to it directly; reset when the scene
+/// Shows PlayOnePlay.scores, the score total that enemy scripts add to; reset when the scene
 /// starts.
 /// </summary>
 public class levelScore : MonoBehaviour {
@@ -12,13 +12,13 @@ public class levelScore : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		scores = 0;
+		PlayOnePlay.scores = 0;
 
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	
-		scoreText.text = "" + scores;
+		scoreText.text = "" + PlayOnePlay.scores;
 	}
 }

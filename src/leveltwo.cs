@@ -20,7 +20,7 @@ public class leveltwo : MonoBehaviour {
     void Start()
     {
 
-        // Spider hits in zhizhumove decrement this counter, not guanqiaChangge.mubiaoZhizhu.
+        // Spider hits in zhizhumove lower guanqiaChangge.mubiaoZhizhu, not this counter.
         mubiaoZhizhu = 40;
         tilizhi = 45;
 		shopTilis = 0;

@@ -60,8 +60,9 @@ public class shemove : MonoBehaviour {
 
             Instantiate(dath, new Vector3(transform.position.x, transform.position.y, 0), dath.transform.rotation);
             Destroy(gameObject);
-            // Adds 10 to PlayOnePlay.scores; no kill target is decremented.
+            // Adds 10 to PlayOnePlay.scores and counts toward the snake goal.
             PlayOnePlay.scores += 10;
+            guanqiaChangge.mubiaoShe--;
             Destroy(collision.gameObject);
         }
 

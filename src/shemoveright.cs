@@ -50,6 +50,7 @@ public class shemoveright : MonoBehaviour
             Destroy(gameObject);//当内容为游戏物体的时候括号里不用加物体 
             // Each arrow hit adds 10 points to the shared static score.
             PlayOnePlay.scores += 10;
+            guanqiaChangge.mubiaoShe--;
             Destroy(collision.gameObject);
         }
     }

@@ -95,10 +95,10 @@ public class zhizhumove : MonoBehaviour {
             // Sets a flag on rotatemove; its effect is not in these files.
             rotatemove.isshengchengjian = true;
 
-            levelScore.scores = levelScore.scores + 10;
+            PlayOnePlay.scores = PlayOnePlay.scores + 10;
 
-            // Decrements leveltwo's counter, not the one guanqiaChangge checks for success.
-            leveltwo.mubiaoZhizhu -= 1;
+            // Counts toward the spider goal that guanqiaChangge checks.
+            guanqiaChangge.mubiaoZhizhu -= 1;
 
             // The spider rises after 0.5 seconds so the hit sprite is briefly shown.
             Invoke("Dath", 0.5f);
