@@ -10,6 +10,8 @@ public class Path : MonoBehaviour {
 
 	public static bool isdiaoxiao;
 
+	bool isjizhong;
+
 	public GameObject mosdathdonghua1;
 
 	public GameObject blood1;
@@ -146,7 +148,8 @@ public class Path : MonoBehaviour {
 
 	void OnCollisionEnter(Collision collision) {
 		
-		if (collision.gameObject.tag == "jt") {  
+		if (collision.gameObject.tag == "jt" && !isjizhong) {  
+			isjizhong = true;
 			
 			iTween.Stop(gameObject);
 

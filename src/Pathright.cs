@@ -8,6 +8,8 @@ public class Pathright : MonoBehaviour {
 	public Vector3[] pathstemp;
 	
 	public static bool isdiaoxiaoright;
+
+	bool isjizhong;
 	
 	public GameObject mosdathdonghua1;
 	
@@ -145,7 +147,8 @@ public class Pathright : MonoBehaviour {
 	
 	void OnCollisionEnter(Collision collision) {
 		
-		if (collision.gameObject.tag == "jt") {  
+		if (collision.gameObject.tag == "jt" && !isjizhong) {  
+			isjizhong = true;
 			
 			iTween.Stop(gameObject);
 			

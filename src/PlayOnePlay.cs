@@ -21,6 +21,8 @@ public class PlayOnePlay : MonoBehaviour {
 
 	public Text GuoguanText;
 
+	int jianglifenshu = 200;
+
 	// Use this for initialization
 	void Start () {
 		tilizhi=30;
@@ -53,7 +55,8 @@ public class PlayOnePlay : MonoBehaviour {
 		tilitext.text = string.Empty + tilizhi;
 		shopTiliText.text = string.Empty  + PlayerPrefs.GetInt("shopTili");
 		
-		if (scores % 200 == 0 && scores!=0) {
+		if (scores >= jianglifenshu) {
+			jianglifenshu += 200;
 		
 
 			Guoguan.SetActive(true);

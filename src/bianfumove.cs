@@ -28,9 +28,9 @@ public class bianfumove : MonoBehaviour {
         {
             if (i == 0)
             {
-                // The first point lies on the left half, so the bat crosses the screen before the
-                // loop starts.
-                Vector3 yi = new Vector3(Random.Range(-16f, -1f), Random.Range(-2.5f, 11f), 0.0f);
+                // The first point lies on the left half, right of the removal line at -15.5, so the
+                // bat crosses the screen before the loop starts.
+                Vector3 yi = new Vector3(Random.Range(-15f, -1f), Random.Range(-2.5f, 11f), 0.0f);
                 paths[i] = yi;
             }
             else if (i == 1)

@@ -11,9 +11,11 @@ public class peoducelevelfive : MonoBehaviour {
 
     public int zouyou;
     public float shengchengbianfutime;
+    int dengdaitime;
     public Vector3 bianfushengchengweizhi;
 	// Use this for initialization
 	void Start () {
+        dengdaitime = Random.Range(7, 10);
        
         // Integer Range(1, 3) yields 1 or 2, so 1 means the left edge at x -16 and 2 the right at
         // x 16.
@@ -37,8 +39,8 @@ public class peoducelevelfive : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         shengchengbianfutime += Time.deltaTime;
-        // Threshold rerolled each frame, so the spawn happens somewhere from 7 to 9 seconds.
-        if (shengchengbianfutime >= Random.Range(7, 10))
+        // Threshold drawn after each spawn, so the spawn happens somewhere from 7 to 9 seconds.
+        if (shengchengbianfutime >= dengdaitime)
         {
 
             zouyou = Random.Range(1, 3);
@@ -57,6 +59,7 @@ public class peoducelevelfive : MonoBehaviour {
             produceshes();
 
             shengchengbianfutime = 0;
+            dengdaitime = Random.Range(7, 10);
 
         }
 	}

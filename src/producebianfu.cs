@@ -5,6 +5,7 @@ using UnityEngine;
 /// </summary>
 public class producebianfu : MonoBehaviour {
     public float jiangetimes;
+    int dengdaitime;
     public Vector3 chushishengchengpeizhi;
     public GameObject zoubianfu;
     public GameObject youbianfu;
@@ -15,6 +16,7 @@ public class producebianfu : MonoBehaviour {
     public int zouyou;
 	// Use this for initialization
 	void Start () {
+        dengdaitime = Random.Range(7, 10);
        
         // Range(1, 3) gives 1 or 2; 1 means left at x -16 and 2 right at x 16.
         zouyou = Random.Range(1, 3);
@@ -37,8 +39,8 @@ public class producebianfu : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         jiangetimes += Time.deltaTime;
-        // Threshold rerolled each frame from 7 to 9.
-        if (jiangetimes >= Random.Range(7, 10))
+        // Threshold drawn after each spawn from 7 to 9.
+        if (jiangetimes >= dengdaitime)
         {
 
             zouyou = Random.Range(1, 3);
@@ -57,6 +59,7 @@ public class producebianfu : MonoBehaviour {
             produceshes();
 
             jiangetimes = 0;
+            dengdaitime = Random.Range(7, 10);
 
         }
 	}

@@ -10,16 +10,18 @@ public class producebianfuseven : MonoBehaviour {
   
     public int zouyou;
     public float shengchengbianfutime;
+    int dengdaitime;
     public Vector3 bianfushengchengweizhi;
 	// Use this for initialization
 	void Start () {
+        dengdaitime = Random.Range(7, 10);
 	
 	}
 	
 	// Update is called once per frame
 	void Update () {
         shengchengbianfutime += Time.deltaTime;
-        if (shengchengbianfutime >= Random.Range(7, 10))
+        if (shengchengbianfutime >= dengdaitime)
         {
 
             // 1 picks the left edge at x -16; 2 picks the right at x 16.
@@ -39,6 +41,7 @@ public class producebianfuseven : MonoBehaviour {
             produceshes();
 
             shengchengbianfutime = 0;
+            dengdaitime = Random.Range(7, 10);
 
         }
 	}

@@ -5,19 +5,21 @@ using UnityEngine;
 /// </summary>
 public class produceshe : MonoBehaviour {
     public float jiangetimes;
+    int dengdaitime;
     public Vector3 chushishengchengpeizhi;
     public GameObject zoushe;
     public GameObject youshe;
     public int zouyou;
 	// Use this for initialization
 	void Start () {
+        dengdaitime = Random.Range(7, 10);
 	
 	}
 	
 	// Update is called once per frame
 	void Update () {
         jiangetimes += Time.deltaTime;
-        if (jiangetimes >= Random.Range(7, 10))
+        if (jiangetimes >= dengdaitime)
         {
 
             zouyou = Random.Range(1, 3);
@@ -37,6 +39,7 @@ public class produceshe : MonoBehaviour {
             produceshes();
 
             jiangetimes = 0;
+            dengdaitime = Random.Range(7, 10);
 
         }
 	}

@@ -5,12 +5,14 @@ using UnityEngine;
 /// </summary>
 public class produceshefive : MonoBehaviour {
     public float timeshefive;
+    int dengdaitime;
     public Vector3 weizhishefive;
     public GameObject zoushefive;
     public GameObject youshefive;
     public int zouyoufive;
 	// Use this for initialization
 	void Start () {
+        dengdaitime = Random.Range(7, 10);
 	
 	}
 	
@@ -19,8 +21,8 @@ public class produceshefive : MonoBehaviour {
 
         timeshefive += Time.deltaTime;
 
-        // Integer Range(7, 10) gives 7 to 9, rerolled each frame while the timer grows.
-        if (timeshefive >= Random.Range(7, 10))
+        // Integer Range(7, 10) gives 7 to 9, drawn again after each spawn.
+        if (timeshefive >= dengdaitime)
         {
             zouyoufive = Random.Range(1, 3);
 
@@ -41,6 +43,7 @@ public class produceshefive : MonoBehaviour {
             produceshes();
 
             timeshefive = 0;
+            dengdaitime = Random.Range(7, 10);
 
         }
 		

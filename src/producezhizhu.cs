@@ -11,8 +11,10 @@ public class producezhizhu : MonoBehaviour {
     public static Vector3 producezhizuposition;
 
     public static float Timezhizhu;
+    int dengdaitime;
 	// Use this for initialization
 	void Start () {
+        dengdaitime = Random.Range(5, 10);
 	
 	}
 	
@@ -23,15 +25,16 @@ public class producezhizhu : MonoBehaviour {
 
        Timezhizhu += Time.deltaTime;
 
-        // Integer Range(5, 10) excludes 10, and a new threshold is rolled each frame, so the wait
-        // varies.
-        if (Timezhizhu >= Random.Range(5, 10))
+        // Integer Range(5, 10) excludes 10, and a new threshold is drawn after each spawn, so the
+        // wait varies.
+        if (Timezhizhu >= dengdaitime)
         {
             
             producezhizuposition = new Vector3(Random.Range(-11, 11.42f), 18f, 0.0f);
 
             produce();
             Timezhizhu = 0;
+            dengdaitime = Random.Range(5, 10);
             
         }
 	}

@@ -8,8 +8,10 @@ public class producezhizhufive : MonoBehaviour {
     public static Vector3 producezhizuposition;
 
     public static float Timezhizhu;
+    int dengdaitime;
 	// Use this for initialization
 	void Start () {
+        dengdaitime = Random.Range(5, 10);
 	
 	}
 	
@@ -20,14 +22,15 @@ public class producezhizhufive : MonoBehaviour {
 
        Timezhizhu += Time.deltaTime;
 
-        // Integer threshold 5 to 9, rerolled each frame.
-        if (Timezhizhu >= Random.Range(5, 10))
+        // Integer threshold 5 to 9, drawn again after each spawn.
+        if (Timezhizhu >= dengdaitime)
         {
             
             producezhizuposition = new Vector3(Random.Range(-11, 11.42f), 18f, 0.0f);
 
             produce();
             Timezhizhu = 0;
+            dengdaitime = Random.Range(5, 10);
             
         }
 	}

@@ -79,8 +79,10 @@ public class zhizhumove : MonoBehaviour {
     void OnTriggerEnter(Collider collision)
     {
 
-        if (collision.gameObject.tag == "jt")
+        if (collision.gameObject.tag == "jt" && !isdathtwo)
         {
+            // A spider counts once: later arrows pass one already hit.
+            isdathtwo = true;
 
             GetComponent<Rigidbody>().isKinematic = true;
             // Scales the shared prefab itself, so every later spawn from it uses this size.

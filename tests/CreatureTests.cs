@@ -46,8 +46,11 @@ public class CreatureTests {
 		Player.Run (0.5f);
 		Assert.True (spider.transform.position.y > y + 2);
 		Game.Shoot (spider.gameObject, () => PlayOnePlay.scores > 0);
-		Assert.True (guanqiaChangge.mubiaoZhizhu < 40);
-		Assert.Equal (10 * (40 - guanqiaChangge.mubiaoZhizhu), PlayOnePlay.scores);
+		// More arrows at the hit spider as it climbs away count nothing.
+		int frames = 0;
+		Game.Shoot (spider.gameObject, () => frames++ >= 60);
+		Assert.Equal (10, PlayOnePlay.scores);
+		Assert.Equal (39, guanqiaChangge.mubiaoZhizhu);
 	}
 
 	[Fact]

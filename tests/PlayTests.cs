@@ -75,6 +75,13 @@ public class PlayTests {
 		Player.Run (0.2f);
 		Assert.Equal (45, PlayOnePlay.tilizhi);
 		Assert.Null (GameObject.Find ("Guoguan"));
+		// A bat's 20 points from 390 pass 400 without landing on it.
+		PlayOnePlay.scores = 390;
+		Player.Run (0.05f);
+		PlayOnePlay.scores += 20;
+		Player.Run (0.05f);
+		Assert.Contains ("410", Game.Text ("GuoguanText"));
+		Assert.Equal (420, PlayOnePlay.scores);
 	}
 
 	[Fact]
