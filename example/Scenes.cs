@@ -165,22 +165,14 @@ public static class Scenes {
 
 		GameObject spawn = Make ("spawners");
 		if (n == 1) {
-			levelone one = spawn.AddComponent<levelone> ();
+			levelone one = Goal<levelone> (spawn, play);
 			one.guoguanmubiaotuzi = goals.guoguanmubiaotuzi;
-			one.tilitext = play.tilitext;
-			one.shopTiliText = play.shopTiliText;
-			one.ShopPanl = play.ShopPanl;
-			one.shejiButton = play.shejiButton;
 			Click ("GuoGuan", one.GuoGuan);
 			spawn.AddComponent<producemo> ().moster1 = Rabbit<Path> ("monster1");
 			spawn.AddComponent<producenoright> ().moster1 = Rabbit<Pathright> ("monster1right");
 		} else if (n == 2) {
-			leveltwo two = spawn.AddComponent<leveltwo> ();
+			leveltwo two = Goal<leveltwo> (spawn, play);
 			two.guoguanmubiaoZhizhu = goals.guoguanmubiaoZhizhu;
-			two.tilitext = play.tilitext;
-			two.shopTiliText = play.shopTiliText;
-			two.ShopPanl = play.ShopPanl;
-			two.shejiButton = play.shejiButton;
 			Click ("GuoGuan", two.GuoGuan);
 			spawn.AddComponent<producezhizhu> ().zhizhu = Spider ();
 		} else if (n == 3) {
@@ -234,6 +226,16 @@ public static class Scenes {
 		rabbit.blood1 = Effect<bolloxiaoshi> ("blood1");
 		rabbit.blood2 = Effect<bloodtwoxiaoshi> ("blood2");
 		return Player.Prefab (g);
+	}
+
+	// levelone or leveltwo, wired to the HUD and shop that PlayOnePlay uses.
+	static T Goal<T> (GameObject spawn, PlayOnePlay play) where T : MonoBehaviour, new() {
+		dynamic level = spawn.AddComponent<T> ();
+		level.tilitext = play.tilitext;
+		level.shopTiliText = play.shopTiliText;
+		level.ShopPanl = play.ShopPanl;
+		level.shejiButton = play.shejiButton;
+		return level;
 	}
 
 	static GameObject Spider () {
