@@ -25,7 +25,7 @@ public class ceshi : MonoBehaviour {
 
 			transform.localEulerAngles = new Vector3(transform.localEulerAngles.x, transform.localEulerAngles.y, transform.localEulerAngles.z + 90);
 			
-			rotatemove.a=transform.rotation;
+			rotatemove.gongjianxuanzhuan=transform.rotation;
 			
 			
 		}

@@ -6,7 +6,7 @@ public class rotatemove : MonoBehaviour
     public float rotateSpeed = 0.2f;
     public GameObject miaozhu;
     public Vector3 gongjianweizhi;
-    public static Quaternion a;
+    public static Quaternion gongjianxuanzhuan;
     public static bool isshejiss;
     public static bool isshengchengjian;
     public static bool isdiaoxiaone;
