@@ -25,7 +25,7 @@ public class ProduceCiWei : MonoBehaviour {
 				chushishengchengpeizhi=new Vector3(UnityEngine.Random.Range(-2,15),UnityEngine.Random.Range(-3.11f,7),0);
 				
 		}
-				produceshes ();
+				produceciweis ();
 	}
 	
 	// Update is called once per frame
@@ -49,14 +49,14 @@ public class ProduceCiWei : MonoBehaviour {
 				
 			}
 				
-				produceshes ();
+				produceciweis ();
 				jiangetimes = 0;
 				
 		}
 
 	}
 
-	public	void produceshes(){
+	public	void produceciweis(){
 
 
 		if (zouyou == 1) {

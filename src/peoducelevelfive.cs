@@ -33,7 +33,7 @@ public class peoducelevelfive : MonoBehaviour {
 
         }
         // Spawns at once so the level does not begin without a bat.
-        produceshes();
+        producebianfus();
 	}
 	
 	// Update is called once per frame
@@ -56,7 +56,7 @@ public class peoducelevelfive : MonoBehaviour {
                 bianfushengchengweizhi = new Vector3(16, 8f, 0.0f);
 
             }
-            produceshes();
+            producebianfus();
 
             shengchengbianfutime = 0;
             dengdaitime = Random.Range(7, 10);
@@ -66,7 +66,7 @@ public class peoducelevelfive : MonoBehaviour {
   /// <summary>
   /// Picks the prefab by side; zouyou must be set before this is called.
   /// </summary>
-  public void produceshes()
+  public void producebianfus()
     {
         if (zouyou == 1)
         {

@@ -33,7 +33,7 @@ public class producebianfu : MonoBehaviour {
 
         }
         // Initial spawn so a bat is on screen from the start.
-        produceshes();
+        producebianfus();
 	}
 	
 	// Update is called once per frame
@@ -56,7 +56,7 @@ public class producebianfu : MonoBehaviour {
                 chushishengchengpeizhi = new Vector3(16f, 8f, 0.0f);
 
             }
-            produceshes();
+            producebianfus();
 
             jiangetimes = 0;
             dengdaitime = Random.Range(7, 10);
@@ -66,7 +66,7 @@ public class producebianfu : MonoBehaviour {
     /// <summary>
     /// Picks the left or right prefab by zouyou, which must already hold the chosen side.
     /// </summary>
-    public void produceshes()
+    public void producebianfus()
     {
         if (zouyou == 1)
         {

@@ -38,7 +38,7 @@ public class producebianfuseven : MonoBehaviour {
                 bianfushengchengweizhi = new Vector3(16, 8f, 0.0f);
 
             }
-            produceshes();
+            producebianfus();
 
             shengchengbianfutime = 0;
             dengdaitime = Random.Range(7, 10);
@@ -48,7 +48,7 @@ public class producebianfuseven : MonoBehaviour {
   /// <summary>
   /// Side in zouyou chooses which prefab to spawn.
   /// </summary>
-  public void produceshes()
+  public void producebianfus()
     {
         if (zouyou == 1)
         {
