@@ -94,7 +94,7 @@ public class zhizhumove : MonoBehaviour {
 
             Destroy(collision.gameObject);
 
-            // Sets a flag on rotatemove; its effect is not in these files.
+            // producejt reads this flag and fires a new arrow at the marker.
             rotatemove.isshengchengjian = true;
 
             PlayOnePlay.scores = PlayOnePlay.scores + 10;
